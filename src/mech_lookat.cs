@@ -1,0 +1,56 @@
+using System;
+using ex2D;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Tracks path progress like mech_control but starts at 0.01 and eases all the way toward 1.
+/// </summary>
+[Serializable]
+public class mech_lookat : MonoBehaviour
+{
+	public string path_name;
+
+	public int path_ID;
+
+	public bool path_set;
+
+	public float percent;
+
+	public float increment_factor;
+
+	public mech_lookat()
+	{
+		percent = 0.01f;
+	}
+
+	public virtual void Start()
+	{
+		string text = path_name;
+		if (text == "ruined_city_path_mech_1")
+		{
+			increment_factor = 0.001f;
+		}
+		else if (text == "ruined_city_path_mech_2")
+		{
+			increment_factor = 0.0008f;
+		}
+	}
+
+	public virtual void Update()
+	{
+		if (!(percent >= 0.94f))
+		{
+			percent += increment_factor;
+		}
+		else if (!(percent >= 1f) && !(percent < 0.94f))
+		{
+			// The eased step shrinks with the gap, so percent approaches 1 and never reaches it.
+			percent += (1f - percent) * (increment_factor * (float)30);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
