@@ -48,7 +48,7 @@ public class player_setup : MonoBehaviour {
 	/// Awake fills slots from 1 upward and never assigns index 0, so a weapon ID of 0 resolves to
 	/// no gun.
 	/// </summary>
-	public GameObject[] gunweapon = new GameObject[30];
+	public GameObject[] gunweapon = new GameObject[31];
 
 	public int GW_id_1;
 	public int GW_id_2;
