@@ -51,15 +51,8 @@ public class InfantrySpawner_script : MonoBehaviour {
 			time_wait_count = time_wait;//start the wait count over
 			enemy_select = UnityEngine.Random.Range(0, enemy.Length);//randomly select an enemy type
 			enemy_spawned = (GameObject)Instantiate(enemy[enemy_select], spawn_point.position, Quaternion.identity);//spawn the enemy
-			// The colour flare and shadow state apply when the prefab carries them.
-			Transform gun_aim = enemy_spawned.transform.Find("gun_aim");
-			if (gun_aim != null && gun_aim.renderer != null){
-				gun_aim.renderer.material.SetColor("_Emission", spawn_color);//set color flare
-			}
-			in_shadow shadow = enemy_spawned.GetComponent<in_shadow>();
-			if (shadow != null){
-				shadow.yk = spawn_color_shadow;//if shadow colors, set state
-			}
+			enemy_spawned.transform.Find("gun_aim").renderer.material.SetColor("_Emission", spawn_color);//set color flare
+			enemy_spawned.GetComponent<in_shadow>().yk = spawn_color_shadow;//if shadow colors, set state
 			
 			last_enemy = enemy[enemy_select];//record last enemy type
 			enemy_amount++;//increment onscreen count
