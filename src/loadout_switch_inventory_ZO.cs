@@ -14,21 +14,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 	public GameObject buy_screen_gold;
 	public UILabel buy_screen_price;
 	
-	// gold price by item_ID: equ N is N + 74, pow N is N + 84; 0 is not sold here
-	public int[] gold_price = {
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-		0, 0, 0, 0,
-		0,								// 74: equ0, not an item
-		5, 5, 8, 8, 10, 10, 12, 12,		// 75-82: equ1-equ8
-		0, 0,							// 83-84: not items
-		10, 10, 15, 15, 20, 20, 50		// 85-91: pow1-pow6, pow7 unlimited ammo
-	};
+	// gold price of equ1-equ8 (item_ID 75-82) and pow1-pow7 (item_ID 85-91, pow7 is unlimited ammo)
+	public int[] equ_price = {5, 5, 8, 8, 10, 10, 12, 12};
+	public int[] pow_price = {10, 10, 15, 15, 20, 20, 50};
 	
 	// gold price of each slot unlock, by the name of its lock button
 	public string[] unlock_slot_name = {"Select Equip 3 LOCK", "Select Equip 4 LOCK", "Tech 3 LOCK", "Tech 4 LOCK", "Tech 5 LOCK", "Select Weapon 2 LOCK"};
@@ -42,10 +30,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour {
 	
 	// Stuff.selected_item is already the item's name ("equ3", "pow7")
 	public void BuyItem (int item_ID) {
-		if(item_ID < 0 || item_ID >= gold_price.Length)
-			return;
 		Stuff.store_category = "equipment";
-		OpenGoldConfirmation(gold_price[item_ID]);
+		if(item_ID >= 75 && item_ID < 75 + equ_price.Length)
+			OpenGoldConfirmation(equ_price[item_ID - 75]);
+		else if(item_ID >= 85 && item_ID < 85 + pow_price.Length)
+			OpenGoldConfirmation(pow_price[item_ID - 85]);
 	}
 	
 	// the name is the lock button's, which buy_yes_gun_gold_ES2.MarkasBought matches
