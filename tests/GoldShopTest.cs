@@ -48,6 +48,8 @@ public class GoldShopTest : SceneTest
 		yes.MG = mg;
 		yes.location_7 = mg.locations[7];
 		yes.location_7_blocker = mg.location_7_blocker;
+		yes.location_4 = mg.locations[4];
+		yes.location_4_blocker = mg.location_4_blocker;
 		EngineHost.Run(0.3f);
 		GiveGold(40);
 		Buy(yes, "guns", "gun5", 10);
@@ -63,9 +65,15 @@ public class GoldShopTest : SceneTest
 		Assert.False(mg.location_7_blocker.activeSelf);
 		Assert.Equal(mg.decription_mission_all[7], mg.location_missionselector[7].description_label.text);
 		Assert.NotNull(GameObject.Find("star(Clone)"));
+		Assert.False(mg.locations[4].activeSelf);
+		Buy(yes, "map", "location_04_blocker", 5);
+		Assert.Equal((5, 55), (Gold, Stuff.equip[56]));
+		Assert.True(mg.locations[4].activeSelf);
+		Assert.False(mg.location_4_blocker.activeSelf);
+		Assert.Equal(mg.decription_mission_all[4], mg.location_missionselector[4].description_label.text);
 		Stuff.NewPlayer();
 		MasterLoad_ES2.Load();
-		Assert.Equal((10, "s0", 55), (Gold, Stuff.items_list[5], Stuff.equip[59]));
+		Assert.Equal((5, "s0", 55), (Gold, Stuff.items_list[5], Stuff.equip[59]));
 	}
 
 	[Fact]
