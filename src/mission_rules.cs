@@ -30,9 +30,6 @@ public class mission_rules {
 	/// Stuff.random_difficulties_SAVED, which CreateDescription reads.
 	/// </summary>
 	public static void GenerateDifficulty (int[] mission_difficulty) {
-		if(Stuff.random_difficulties_SAVED == null || Stuff.random_difficulties_SAVED.Length < mission_difficulty.Length)
-			Stuff.random_difficulties_SAVED = new int[mission_difficulty.Length];
-		
 		for(int i = 0; i < mission_difficulty.Length; i++){
 			mission_difficulty[i] = Random.Range(0, Stuff.player_level <= 1 ? 2 : 3);
 			Stuff.random_difficulties_SAVED[i] = mission_difficulty[i];

@@ -54,6 +54,44 @@ public class SpawningTest : SceneTest
 	}
 
 	[Fact]
+	public void SuperSpawnerSendsInfantryAndSnipersOnceReadyUpToCapsAndTotal()
+	{
+		Stuff.infantry_onscreen = 2;
+		Stuff.snipers_onscreen = 1;
+		Stuff.total_enemies = 3;
+		var soldier = Prefab("soldier", typeof(in_shadow));
+		new GameObject("gun_aim", typeof(Renderer)).transform.parent = soldier.transform;
+		var sniper = Prefab("sniper", typeof(EnemyDamageReceiver), typeof(Collider), typeof(SWS.splineMove), typeof(sniper_control));
+		sniper.GetComponent<sniper_control>().hitpoints_max = 100;
+		spawner_global global = null;
+		SniperSpawner_script snipers = null;
+		Build(() =>
+		{
+			var go = Obj("_SuperSpawner", typeof(spawner_global));
+			global = go.GetComponent<spawner_global>();
+			var infantry = go.AddComponent<InfantrySpawner_script>();
+			infantry.enemy = new[] { soldier };
+			infantry.spawn_point = Spot("spawn_infantry", 0);
+			infantry.spawn_color_shadow = true;
+			snipers = go.AddComponent<SniperSpawner_script>();
+			snipers.enemy = sniper;
+			snipers.spawn_point = new[] { 1, 2, 3 }.Select(i => Path("SWS_path_sniper_" + i, i)).ToArray();
+		});
+		EngineHost.Run(10);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
+		global.ready = true;
+		EngineHost.Run(20);
+		var soldiers = Spawned<in_shadow>();
+		Assert.Equal(2, soldiers.Length);
+		Assert.All(soldiers, g => Assert.True(g.GetComponent<in_shadow>().yk));
+		var placed = Assert.Single(Spawned<sniper_control>());
+		int path = placed.GetComponent<sniper_control>().path_ID;
+		Assert.True(snipers.path_occupied[path]);
+		Assert.Equal(path + 1, placed.transform.position.x);
+		Assert.Equal(3, Stuff.total_enemy_spawns);
+	}
+
+	[Fact]
 	public void TutorialSpawnersWaitForTheirCueAndStopAtTheTotal()
 	{
 		Stuff.infantry_onscreen = 2;
