@@ -51,7 +51,6 @@ namespace UnityEngine
 			Screen.width = 1280; Screen.height = 720;
 			Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			Application.loadedLevelName = "";
-			Physics.ignored.Clear();
 			GUI.drawn.Clear();
 		}
 
@@ -107,7 +106,7 @@ namespace UnityEngine
 				}
 				foreach (var b in Behaviours().Where(b => Runs(b) && b.started)) Call(b, "Update", null);
 				foreach (var c in coroutines.ToList())
-					if (!c.done && c.waitingFor == null && c.steppedFrame < frameCount && Time.time >= c.resumeAt) Step(c);
+					if (!c.done && c.steppedFrame < frameCount && Time.time >= c.resumeAt) Step(c);
 				coroutines.RemoveAll(c => c.done);
 				GUI.drawn.Clear();
 				foreach (var b in Behaviours().Where(b => Runs(b) && b.started)) Call(b, "OnGUI", null);
@@ -181,43 +180,23 @@ namespace UnityEngine
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
-			var c = new Coroutine { owner = owner };
-			c.stack.Push(routine);
+			var c = new Coroutine { owner = owner, routine = routine };
 			coroutines.Add(c);
 			Step(c);
 			return c;
 		}
 
+		/// <summary>Runs the coroutine to its next yield: WaitForSeconds resumes it after that (scaled) time, anything else next frame.</summary>
 		static void Step(Coroutine c)
 		{
 			c.steppedFrame = frameCount;
-			while (true)
+			if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { c.done = true; return; }
+			try
 			{
-				if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { Finish(c); return; }
-				var top = c.stack.Peek();
-				bool more;
-				try { more = top.MoveNext(); }
-				catch (Exception e) { errors.Add(e); Debug.LogError(e); Finish(c); return; }
-				if (!more)
-				{
-					c.stack.Pop();
-					if (c.stack.Count == 0) { Finish(c); return; }
-					continue;
-				}
-				switch (top.Current)
-				{
-					case WaitForSeconds w: c.resumeAt = Time.time + w.seconds; return;
-					case Coroutine other when !other.done: c.waitingFor = other; return;
-					case IEnumerator inner: c.stack.Push(inner); continue;
-					default: c.resumeAt = 0; return;
-				}
+				if (!c.routine.MoveNext()) { c.done = true; return; }
+				c.resumeAt = c.routine.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
 			}
-		}
-
-		static void Finish(Coroutine c)
-		{
-			c.done = true;
-			foreach (var w in coroutines.Where(w => w.waitingFor == c).ToList()) { w.waitingFor = null; w.resumeAt = 0; }
+			catch (Exception e) { errors.Add(e); Debug.LogError(e); c.done = true; }
 		}
 
 		internal static void Destroy(Object obj, float t)

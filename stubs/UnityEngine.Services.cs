@@ -139,7 +139,6 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 		public void SetColor(string propertyName, Color color) => colors[propertyName] = color;
-		public Color GetColor(string propertyName) => colors.TryGetValue(propertyName, out var c) ? c : Color.white;
 	}
 
 	public class Renderer : Component
@@ -167,15 +166,10 @@ namespace UnityEngine
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 	}
 
+	/// <summary>No physics is simulated; the layer setting has nothing to act on.</summary>
 	public static class Physics
 	{
-		internal static readonly HashSet<(int, int)> ignored = new HashSet<(int, int)>();
-		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
-		{
-			var key = (Math.Min(layer1, layer2), Math.Max(layer1, layer2));
-			if (ignore) ignored.Add(key); else ignored.Remove(key);
-		}
-		public static bool GetIgnoreLayerCollision(int layer1, int layer2) => ignored.Contains((Math.Min(layer1, layer2), Math.Max(layer1, layer2)));
+		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
 	}
 
 	/// <summary>Immediate-mode GUI: nothing is drawn; each frame keeps the texts shown, and a Button
