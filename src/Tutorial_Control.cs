@@ -28,6 +28,25 @@ public class Tutorial_Control : MonoBehaviour {
 	public Tutorial_Airstrike airstrike;//intro bombs and the airstrike
 	public int step;//current tutorial step, 0 until the fire button is pushed
 	
+	/// <summary>
+	/// The tutorial's mission, put into Stuff as the level opens, before the spawners on this object
+	/// (added after it) read it: three soldiers, a sniper and the two pushed tanks, a total that they
+	/// all reach so the end step can follow the airstrike.
+	/// </summary>
+	public void Awake () {
+		Stuff.location = "tutorial";
+		Stuff.mission_type = "none";
+		Stuff.clear_type = "none";
+		Stuff.clear_total = 0;
+		Stuff.total_enemies = 6;
+		Stuff.infantry_onscreen = 3;
+		Stuff.vehicles_onscreen = 2;
+		Stuff.snipers_onscreen = 1;
+		Stuff.aircraft_onscreen = 0;
+		Stuff.vehicle_wait_time = 6;
+		location_mission.ClearLastMission();
+	}
+	
 	public void Start () {
 		// Bombs fall over the intro while the player waits for the first prompt.
 		if (airstrike != null){

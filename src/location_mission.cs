@@ -44,7 +44,13 @@ public class location_mission : MonoBehaviour {
 		Stuff.snipers_onscreen = m.snipers_onscreen[i];
 		Stuff.aircraft_onscreen = m.aircraft_onscreen[i];
 		Stuff.vehicle_wait_time = m.vehicle_wait_time[i];
+		ClearLastMission();
 		
+		Application.LoadLevel("mission_preloader");
+	}
+	
+	// the last mission's counters and flags, also cleared by the tutorial's own mission
+	public static void ClearLastMission () {
 		Stuff.total_enemy_spawns = 0;
 		Stuff.mission_complete = false;
 		Stuff.mission_failed = false;
@@ -57,7 +63,5 @@ public class location_mission : MonoBehaviour {
 		Stuff.level_vehicle_kills = 0;
 		Stuff.level_xp = 0;
 		Stuff.level_money_earned = 0;
-		
-		Application.LoadLevel("mission_preloader");
 	}
 }

@@ -91,7 +91,7 @@ public class mission_rules {
 		}
 		else if(type == "BOSS"){
 			total_enemies[i] += 15;
-			vehicles_onscreen[i] += 1;
+			vehicles_onscreen[i] = System.Math.Min(vehicles_onscreen[i] + 1, 3);//no more tanks than the tank spawner's three paths
 			aircraft_onscreen[i] = System.Math.Max(aircraft_onscreen[i], 1);
 		}
 		else if(type == "CLEAR"){

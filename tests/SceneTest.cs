@@ -48,6 +48,21 @@ public abstract class SceneTest : IDisposable
 
 	protected static T Add<T>(string path) where T : Component => Obj(path).AddComponent<T>();
 
+	/// <summary>An object at this path, placed at x.</summary>
+	protected static Transform Spot(string path, float x)
+	{
+		var t = Obj(path).transform;
+		t.position = new Vector3(x, 0, 0);
+		return t;
+	}
+
+	/// <summary>A waypoint path under "Waypoint Manager" ending at x, and its spawn point at -x.</summary>
+	protected static Transform SpawnPath(string name, float x)
+	{
+		Add<SWS.PathManager>("Waypoint Manager/" + name).waypoints = new[] { Spot("Waypoint Manager/" + name + "/w", x) };
+		return Spot("spawn_" + name, -x);
+	}
+
 	protected static AudioClip Clip(string name, float seconds) => AudioClip.Create(name, (int)(seconds * 1000), 1, 1000, false);
 
 	/// <summary>Builds a scene: Awake and Main run once all of it exists, as at a level load.</summary>

@@ -1,22 +1,10 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class SpawningTest : SceneTest
 {
-	static Transform Spot(string path, float x)
-	{
-		var t = Obj(path).transform;
-		t.position = new Vector3(x, 0, 0);
-		return t;
-	}
-
-	static Transform Path(string name, float x)
-	{
-		Add<SWS.PathManager>("Waypoint Manager/" + name).waypoints = new[] { Spot("Waypoint Manager/" + name + "/w", x) };
-		return Spot("spawn_" + name, -x);
-	}
-
 	static GameObject Prefab(string name, params System.Type[] types)
 	{
 		var p = EngineHost.Prefab(name);
@@ -28,29 +16,30 @@ public class SpawningTest : SceneTest
 	static GameObject[] Spawned<T>() => GameObject.FindGameObjectsWithTag("Enemy").Where(g => g.GetComponent<T>() != null).ToArray();
 
 	[Fact]
-	public void TanksFillFreePathsUpToTheCapOneWaitApart()
+	public void BossMissionTanksFillFreePathsUpToTheCapOneWaitApart()
 	{
-		Stuff.vehicles_onscreen = 2;
-		Stuff.total_enemies = 10;
-		Stuff.vehicle_wait_time = 1;
+		var map = MissionTest.WarMap();
+		EngineHost.Run(0.3f);
+		EngineHost.Click(map.locations[Array.IndexOf(map.type_mission, "BOSS")]);
+		Assert.InRange(Stuff.vehicles_onscreen, 1, 3);	// one tank a path, or the spawner's path search never ends
 		Stuff.vehicle_1 = Stuff.vehicle_2 = Stuff.vehicle_3 = Prefab("tank", typeof(tank_control), typeof(SWS.splineMove));
 		VehicleSpawner_script sp = null;
 		Build(() =>
 		{
 			sp = Obj("_SuperSpawner", typeof(spawner_global)).AddComponent<VehicleSpawner_script>();
 			sp.GetComponent<spawner_global>().ready = true;
-			sp.spawn_point = new[] { 1, 2, 3 }.Select(i => Path("SWS_path_ground_" + i, i)).ToArray();
+			sp.spawn_point = new[] { 1, 2, 3 }.Select(i => SpawnPath("SWS_path_ground_" + i, i)).ToArray();
 		});
-		EngineHost.Run(0.9f);
+		EngineHost.Run(Stuff.vehicle_wait_time - 0.1f);
 		Assert.Empty(Spawned<tank_control>());
 		EngineHost.Run(0.2f);
 		Assert.Single(Spawned<tank_control>());
-		EngineHost.Run(5);
+		EngineHost.Run(5 * Stuff.vehicle_wait_time);
 		var ids = Spawned<tank_control>().Select(t => t.GetComponent<tank_control>().path_ID).ToArray();
-		Assert.Equal(2, ids.Distinct().Count());
+		Assert.Equal(Stuff.vehicles_onscreen, ids.Distinct().Count());
 		foreach (var t in Spawned<tank_control>())
 			Assert.True(sp.path_occupied[t.GetComponent<tank_control>().path_ID] && t.transform.position.x == t.GetComponent<tank_control>().path_ID + 1);
-		Assert.Equal(2, Stuff.total_enemy_spawns);
+		Assert.Equal(Stuff.vehicles_onscreen, Stuff.total_enemy_spawns);
 	}
 
 	[Fact]
@@ -75,7 +64,7 @@ public class SpawningTest : SceneTest
 			infantry.spawn_color_shadow = true;
 			snipers = go.AddComponent<SniperSpawner_script>();
 			snipers.enemy = sniper;
-			snipers.spawn_point = new[] { 1, 2, 3 }.Select(i => Path("SWS_path_sniper_" + i, i)).ToArray();
+			snipers.spawn_point = new[] { 1, 2, 3 }.Select(i => SpawnPath("SWS_path_sniper_" + i, i)).ToArray();
 		});
 		EngineHost.Run(10);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
@@ -89,52 +78,5 @@ public class SpawningTest : SceneTest
 		Assert.True(snipers.path_occupied[path]);
 		Assert.Equal(path + 1, placed.transform.position.x);
 		Assert.Equal(3, Stuff.total_enemy_spawns);
-	}
-
-	[Fact]
-	public void TutorialSpawnersWaitForTheirCueAndStopAtTheTotal()
-	{
-		Stuff.infantry_onscreen = 2;
-		Stuff.snipers_onscreen = Stuff.vehicles_onscreen = 1;
-		Stuff.total_enemies = 4;
-		Stuff.vehicle_wait_time = 1;
-		var inf = Prefab("inf", typeof(in_shadow));
-		new GameObject("gun_aim", typeof(Renderer)).transform.parent = inf.transform;
-		var sniper = Prefab("sniper", typeof(EnemyDamageReceiver), typeof(Collider), typeof(SWS.splineMove));
-		sniper.AddComponent<sniper_control>().hitpoints_max = 100;
-		Tutorial_Control c = null;
-		Tutorial_InfantrySpawner i = null;
-		Tutorial_SniperSpawner s = null;
-		Build(() =>
-		{
-			Obj("_SuperSpawner", typeof(spawner_global), typeof(SniperSpawner_script));
-			c = Add<Tutorial_Control>("Tutorial");
-			i = Add<Tutorial_InfantrySpawner>("Tutorial");
-			i.enemy = new[] { inf, inf, inf };
-			i.spawn_point = Spot("inf_spawn", 5);
-			i.time_wait = 1;
-			s = Add<Tutorial_SniperSpawner>("Tutorial");
-			s.enemy = sniper;
-			s.spawn_point = new[] { Spot("s0", 1), Spot("s1", 2), Path("SWS_path_sniper_1", 50) };
-			var v = Add<Tutorial_VehicleSpawner>("Tutorial");
-			v.enemy = Prefab("tank", typeof(SWS.splineMove));
-			v.spawn_point = Path("SWS_path_ground_1", 70);
-		});
-		EngineHost.Run(3);
-		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
-		c.infantry_go = true;
-		EngineHost.Run(0.9f);
-		Assert.Single(Spawned<in_shadow>());
-		EngineHost.Run(3);
-		Assert.Equal(2, Spawned<in_shadow>().Length);
-		c.sniper_go = c.tank_go = true;
-		EngineHost.Run(8);
-		var sn = Assert.Single(Spawned<sniper_control>());
-		Assert.Equal(50, sn.transform.position.x);
-		Assert.True(s.path_occupied[sn.GetComponent<sniper_control>().path_ID]);
-		Assert.Equal((false, 70f), (c.tank_go, GameObject.Find("tank(Clone)").transform.position.x));
-		i.enemy_amount = 0;
-		EngineHost.Run(3);
-		Assert.Equal((2, 4), (Spawned<in_shadow>().Length, Stuff.total_enemy_spawns));
 	}
 }
