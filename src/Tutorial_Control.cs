@@ -56,7 +56,7 @@ public class Tutorial_Control : MonoBehaviour {
 	
 	/// <summary>
 	/// At most one step per frame; a button pushed early keeps its flag, so its step passes at once
-	/// when reached.
+	/// when reached (the medkit's only after the spawner has taken the first tank's tank_go).
 	/// </summary>
 	public void Update () {
 		switch (step){
@@ -65,7 +65,7 @@ public class Tutorial_Control : MonoBehaviour {
 		case 2: if (crouch_pushed){ step++; } break;
 		case 3: if (reload_pushed){ sniper_go = true; step++; } break;//snipers join
 		case 4: if (buyammo_pushed){ tank_go = true; step++; } break;//first tank
-		case 5: if (medkit_pushed){ tank_go = true; step++; } break;//second tank
+		case 5: if (medkit_pushed && !tank_go){ tank_go = true; step++; } break;//second tank, once the first is out
 		case 6: if (airstrike_pushed){ airstrike.airstrike = true; step++; } break;//bomb them all
 		case 7:
 			// End once the strike has finished its passes and the spawners have used up the total.

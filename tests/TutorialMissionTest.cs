@@ -70,42 +70,38 @@ public class TutorialMissionTest : SceneTest
 		Assert.Equal("tutorial", Application.loadedLevelName);
 		var c = GameObject.Find("Tutorial").GetComponent<Tutorial_Control>();
 		var a = c.airstrike;
-		EngineHost.Run(8);
-		Assert.Equal(7, Count("boom"));
-		Assert.Equal("camshake_bombs", a.cam_anim.animation.playing);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
 		Push("firebutton");
 		Assert.True(c.infantry_go);
 		Push("crouch");
 		Push("aim");
 		Assert.Equal(2, c.step);
-		EngineHost.Run(9);
-		Assert.Equal((3, 0), (Spawned<in_shadow>().Length, Spawned<sniper_control>().Length));
 		Push("reload");
-		Assert.True(c.sniper_go);
-		EngineHost.Frame();
+		Push("buyammo");
+		Assert.True(Push("medkit").audio.isPlaying);
+		EngineHost.Frame();	// buy ammo and medkit both pushed inside the first tank's wait
+		Assert.Equal((5, true, true), (c.step, c.sniper_go, c.tank_go));
+		EngineHost.Run(6.5f);
+		Assert.Equal((6, true), (c.step, c.tank_go));
+		Assert.Equal(70, Assert.Single(GameObject.FindGameObjectsWithTag("Enemy"), g => g.name == "tank(Clone)").transform.position.x);
+		EngineHost.Run(5);
+		Assert.Equal((2, 1, 1), (Spawned<in_shadow>().Length, Spawned<sniper_control>().Length, GameObject.FindGameObjectsWithTag("Enemy").Count(g => g.name == "tank(Clone)")));
 		var sn = Assert.Single(Spawned<sniper_control>());
 		Assert.Equal(50, sn.transform.position.x);
-		Assert.Null(GameObject.Find("tank(Clone)"));
-		Push("buyammo");
-		EngineHost.Frame();
-		Assert.Equal((false, 70f), (c.tank_go, GameObject.Find("tank(Clone)").transform.position.x));
-		Assert.True(Push("medkit").audio.isPlaying);
-		Assert.True(c.tank_go);
+		EngineHost.Run(1);	// one tank wait after the first
+		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Enemy").Count(g => g.name == "tank(Clone)"));
+		Assert.Equal((3, 6, 7), (Spawned<in_shadow>().Length, Stuff.total_enemy_spawns, Count("boom")));
+		Assert.Equal("camshake_bombs", a.cam_anim.animation.playing);
 		Push("airstrike");
 		Assert.True(a.airstrike);
 		Assert.Equal("0", GameObject.Find("label").GetComponent<UILabel>().text);
 		Assert.Equal(150 / 255f, GameObject.Find("sprite").GetComponent<UISprite>().color.a, 3);
+		Assert.False(c.stop_music);	// the strike is still running
 		EngineHost.Run(1.5f);
 		Assert.Equal((false, 3, 10), (a.airstrike, Count("bomb"), Count("boom")));
 		Assert.All(Spawned<in_shadow>(), g => Assert.Equal(2000, g.GetComponent<EnemyDamageReceiver>().hitPoints));
 		Assert.True(sn.GetComponent<sniper_control>().is_dead);
-		Assert.False(c.stop_music);	// the second tank is still to come
-		EngineHost.Run(6);
-		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Enemy").Count(g => g.name == "tank(Clone)"));
-		Assert.True(c.stop_music);
-		EngineHost.Run(6);
-		Assert.Equal((3, 6), (Spawned<in_shadow>().Length, Stuff.total_enemy_spawns));
+		Assert.Equal((true, 8), (c.stop_music, c.step));
 		GameObject.Find("anim").SendMessage("play_getup");
 		Assert.Equal("get_up", GameObject.Find("getup").animation.playing);
 	}
