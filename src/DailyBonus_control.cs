@@ -104,9 +104,9 @@ public class DailyBonus_control : MonoBehaviour
         Stuff.equip[0]=day_of_year;
         Stuff.equip[2]=Stuff.equip[0]*59;
 
-        // Days up to the streak are tinted blue and the rest grey. day_BG must hold 30 entries,
-        // and a streak of 30 or more would index past it.
-        for(int i=0;i<=Stuff.equip[12];i++)
+        // Days up to the streak are tinted blue and the rest grey. day_BG holds 30 entries, so a
+        // streak past day 30 keeps all of them blue.
+        for(int i=0;i<=Stuff.equip[12] && i<30;i++)
         day_BG[i].color = new Color32(0,170,255,255);
         for(int i=Stuff.equip[12]+1;i<30;i++)
         day_BG[i].color = new Color32(70,70,70,255);

@@ -50,6 +50,12 @@ public class Video_control_OLD : MonoBehaviour
 			group_OFF.SetActive(true);
 			no_video_descrip.text = Language.Get("VIDEO_NOVIDEO");
 		}
+		else
+		{
+			vungle_button.SetActive(true);
+			group_ON.SetActive(true);
+			group_OFF.SetActive(false);
+		}
 	}
 
 	public virtual void Update()

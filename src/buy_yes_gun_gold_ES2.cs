@@ -238,7 +238,7 @@ public class buy_yes_gun_gold_ES2 : MonoBehaviour
     {
         random_3digits = UnityEngine.Random.Range(111, 999);
         Stuff.items_list[gun_ID] = "s0";
-        Stuff.animate_star = 0;
+        Stuff.animate_star = 100;
         Stuff.weapon_ammo[gun_ID] = itemDB.clipsize[gun_ID];
         Stuff.items_check[gun_ID] = string.Empty + random_3digits + string.Empty + (87 * gun_ID);
     }

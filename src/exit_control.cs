@@ -36,7 +36,8 @@ public class exit_control : MonoBehaviour
 
 	public virtual IEnumerator ShutDown()
 	{
-		iTween.AudioTo(this.music_player, 0f, 1f, 1.2f);
+		if (music_player)
+			iTween.AudioTo(this.music_player, 0f, 1f, 1.2f);
 		button_exit.SetActive(false);
 		button_no.SetActive(false);
 		button_other.SetActive(false);

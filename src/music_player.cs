@@ -69,7 +69,7 @@ public class music_player : MonoBehaviour
 		loadedLevelName = Application.loadedLevelName;
 		if (Stuff.mission_complete || Stuff.mission_failed)
 		{
-			if ((UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)mission_complete_song || (UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)warmap_song)
+			if ((UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)mission_complete_song && (UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)warmap_song)
 			{
 				if (!end_mission)
 				{

@@ -71,6 +71,14 @@ public class DailyBonusTest : SceneTest
 		Stuff.NewPlayer();
 		MasterLoad_ES2.Load();
 		Assert.Equal((4, 69, 3), (Gold, Stuff.equip[0], Stuff.equip[12]));
+
+		Stuff.equip[12] = 29;	// day 31 of a streak, past the 30 day tiles: all stay blue and the day is saved
+		Stuff.equip[14] = 29 * 21 + 37;
+		NextDays(1);
+		Assert.Equal((Color)new Color32(0, 170, 255, 255), db.day_BG[29].color);
+		Stuff.NewPlayer();
+		MasterLoad_ES2.Load();
+		Assert.Equal((70, 30), (Stuff.equip[0], Stuff.equip[12]));
 	}
 
 	[Fact]

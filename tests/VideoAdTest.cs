@@ -63,9 +63,9 @@ public class VideoAdTest : SceneTest
 		Assert.True(video.group_OFF.activeSelf);
 
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-		video.vungle_button.SetActive(true);
 		EngineHost.Run(0.5f);
-		Assert.True(video.vungle_button.activeSelf);
+		Assert.True(video.vungle_button.activeSelf && video.group_ON.activeSelf);
+		Assert.False(video.group_OFF.activeSelf);
 		Stuff.ad_view_count = 2;
 		EngineHost.Run(0.5f);
 		Assert.False(video.vungle_button.activeSelf);

@@ -79,8 +79,7 @@ public class WarmapPanelsTest : SceneTest
 			Add<show_countdown>("Energy").label = Add<UILabel>("Energy/label");
 			(blocker = Obj("Blocker", typeof(blocker_reset_timer)).transform).localPosition = new Vector3(-2000, 0, -40);
 			Obj("MusicPlayer", typeof(AudioSource));
-			exit = Add<exit_control>("Exit");
-			(exit.button_exit, exit.button_no, exit.button_other, exit.label_reallyexit, exit.background_blue) = (Obj("Exit/yes"), Obj("Exit/no"), Obj("Exit/other"), Obj("Exit/label"), Obj("Exit/bg"));
+			exit = ExitPanel();
 		});
 		EngineHost.Frame();
 		Stuff.IAP_in_progress = true;
@@ -119,6 +118,23 @@ public class WarmapPanelsTest : SceneTest
 		Assert.Equal(0f, GameObject.Find("MusicPlayer").audio.volume);
 		EngineHost.Run(0.3f);
 		Assert.True(EngineHost.quitRequested);
+	}
+
+	static exit_control ExitPanel()
+	{
+		var exit = Add<exit_control>("Exit");
+		(exit.button_exit, exit.button_no, exit.button_other, exit.label_reallyexit, exit.background_blue) = (Obj("Exit/yes"), Obj("Exit/no"), Obj("Exit/other"), Obj("Exit/label"), Obj("Exit/bg"));
+		return exit;
+	}
+
+	[Fact]
+	public void ExitWithNoMusicPlayerStillHidesThePanelAndQuits()
+	{
+		exit_control exit = null;
+		Build(() => exit = ExitPanel());
+		Stuff.can_exit_safely = Stuff.exitbutton_pushed = true;
+		EngineHost.Run(2);
+		Assert.True(EngineHost.quitRequested && !exit.background_blue.activeSelf);
 	}
 
 	[Fact]
