@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -80,8 +79,7 @@ public class LevelUp_Control : MonoBehaviour
 	public virtual void ShowUnlocks()
 	{
 		// Title is the localized "MAP_TOP_LEVEL" text, a space, then the level number.
-		levelup_title.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("MAP_TOP_LEVEL"), " "),
-			((object) Stuff.player_level));
+		levelup_title.text = Language.Get("MAP_TOP_LEVEL") + " " + Stuff.player_level;
 		// Each array is {count, id1, id2, id3}. The count (1 to 3) picks the button layout, and 0
 		// marks an empty slot. Levels 1 and 2 share one list. Any level outside 1 to 20 gets all
 		// zeros, so no layout case matches, the buttons keep their current state and no sprite is
@@ -191,22 +189,19 @@ public class LevelUp_Control : MonoBehaviour
 			if (levelup_array[1] > 0 && levelup_array[1] < 36)
 			{
 				button1_sprite.atlas = gun_atlas;
-				button1_sprite.spriteName = RuntimeServices.op_Addition("gun",
-					((object) levelup_array[1]));
+				button1_sprite.spriteName = "gun" + levelup_array[1];
 				ResizeSprite_Weapons("button1", levelup_array[1]);
 			}
 
 			if (levelup_array[1] >= 36 && levelup_array[1] < 49)
 			{
-				button1_sprite.spriteName = RuntimeServices.op_Addition("arm",
-					((object) (levelup_array[1] - 35)));
+				button1_sprite.spriteName = "arm" + (levelup_array[1] - 35);
 				ResizeSprite("button1", levelup_array[1]);
 			}
 
 			if (levelup_array[1] >= 49 && levelup_array[1] < 62)
 			{
-				button1_sprite.spriteName = RuntimeServices.op_Addition("hel",
-					((object) (levelup_array[1] - 48)));
+				button1_sprite.spriteName = "hel" + (levelup_array[1] - 48);
 				ResizeSprite("button1", levelup_array[1]);
 			}
 		}
@@ -216,22 +211,19 @@ public class LevelUp_Control : MonoBehaviour
 			if (levelup_array[2] > 0 && levelup_array[2] < 36)
 			{
 				button2_sprite.atlas = gun_atlas;
-				button2_sprite.spriteName = RuntimeServices.op_Addition("gun",
-					((object) levelup_array[2]));
+				button2_sprite.spriteName = "gun" + levelup_array[2];
 				ResizeSprite_Weapons("button2", levelup_array[2]);
 			}
 
 			if (levelup_array[2] >= 36 && levelup_array[2] < 49)
 			{
-				button2_sprite.spriteName = RuntimeServices.op_Addition("arm",
-					((object) (levelup_array[2] - 35)));
+				button2_sprite.spriteName = "arm" + (levelup_array[2] - 35);
 				ResizeSprite("button2", levelup_array[2]);
 			}
 
 			if (levelup_array[2] >= 49 && levelup_array[2] < 62)
 			{
-				button2_sprite.spriteName = RuntimeServices.op_Addition("hel",
-					((object) (levelup_array[2] - 48)));
+				button2_sprite.spriteName = "hel" + (levelup_array[2] - 48);
 				ResizeSprite("button2", levelup_array[2]);
 			}
 		}
@@ -241,22 +233,19 @@ public class LevelUp_Control : MonoBehaviour
 			if (levelup_array[3] > 0 && levelup_array[3] < 36)
 			{
 				button3_sprite.atlas = gun_atlas;
-				button3_sprite.spriteName = RuntimeServices.op_Addition("gun",
-					((object) levelup_array[3]));
+				button3_sprite.spriteName = "gun" + levelup_array[3];
 				ResizeSprite_Weapons("button3", levelup_array[3]);
 			}
 
 			if (levelup_array[3] >= 36 && levelup_array[3] < 49)
 			{
-				button3_sprite.spriteName = RuntimeServices.op_Addition("arm",
-					((object) (levelup_array[3] - 35)));
+				button3_sprite.spriteName = "arm" + (levelup_array[3] - 35);
 				ResizeSprite("button3", levelup_array[3]);
 			}
 
 			if (levelup_array[3] >= 49 && levelup_array[3] < 62)
 			{
-				button3_sprite.spriteName = RuntimeServices.op_Addition("hel",
-					((object) (levelup_array[3] - 48)));
+				button3_sprite.spriteName = "hel" + (levelup_array[3] - 48);
 				ResizeSprite("button3", levelup_array[3]);
 			}
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using UnityScript.Lang;
 using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable()]

@@ -1,7 +1,6 @@
 using System;
 using UnityScript.Lang;
 using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable()]

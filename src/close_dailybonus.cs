@@ -1,7 +1,5 @@
 using System;
-using UnityScript.Lang;
 using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable()]

@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Holds saved settings as integers and a date string; it has no behaviour of its own.

@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class load_warmap : MonoBehaviour
@@ -13,7 +10,7 @@ public class load_warmap : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		yield return (object)new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2f);
 		Application.LoadLevel("title_screen");
 	}
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class load_warmap_screen : MonoBehaviour
@@ -16,13 +12,13 @@ public class load_warmap_screen : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		yield return (object)new WaitForSeconds((float)2.5f);
+		yield return new WaitForSeconds(2.5f);
 		// Stores the reachability enum as text by adding it to an empty string.
-		Stuff.netVerified = RuntimeServices.op_Addition(string.Empty, (object)Application.internetReachability);
-		if ((UnityEngine.Object)(UnityEngine.Object)panel_update != (UnityEngine.Object)null)
+		Stuff.netVerified = "" + Application.internetReachability;
+		if (panel_update != null)
 		{
 			// While an update panel sits at local x 10 or less, the game does not load from here.
-			if (!(panel_update.transform.localPosition.x <= (float)10))
+			if (!(panel_update.transform.localPosition.x <= 10f))
 			{
 				StartCoroutine_Auto(LoadGame());
 			}
@@ -41,19 +37,19 @@ public class load_warmap_screen : MonoBehaviour
 	{
 		if (PlayerPrefs.HasKey("data_ES2"))
 		{
-			Debug.Log((object)"WAR MAP LOADED");
+			Debug.Log("WAR MAP LOADED");
 			Application.LoadLevel("war_map");
 		}
 		else
 		{
-			Debug.Log((object)"TUTORIAL LOADED");
+			Debug.Log("TUTORIAL LOADED");
 			Stuff.weapons_equipped[0] = "gun1";
 			Stuff.items_list[1] = "s0";
 			// The tutorial weapon starts with one full clip, taken from itemDB.clipsize[1].
 			Stuff.weapon_ammo[1] = itemDB.clipsize[1];
 			Stuff.items_check[1] = "12987";
 			// The tutorial path waits another 2.5 seconds, 5 in total since Start.
-			yield return (object)new WaitForSeconds((float)2.5f);
+			yield return new WaitForSeconds(2.5f);
 			Application.LoadLevel("tutorial");
 		}
 	}

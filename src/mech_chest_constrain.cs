@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Copies the target's world rotation every frame, so the target must be assigned.

@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class mech_chest_lookat : MonoBehaviour
@@ -19,7 +17,7 @@ public class mech_chest_lookat : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		lookat_target = ((GameObject)GameObject.Find("Player/controlfreakA/controlfreakB/Weapon Camera/heart")).transform;
+		lookat_target = GameObject.Find("Player/controlfreakA/controlfreakB/Weapon Camera/heart").transform;
 	}
 
 	public virtual void Update()

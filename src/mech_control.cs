@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Walks a mech along a path by advancing percent each frame and slows its walk animation near the
@@ -45,7 +43,7 @@ public class mech_control : MonoBehaviour
 			increment_factor = 0.0008f;
 		}
 		animspeed = 1f;
-		((Component)(object)this).animation.Play("mech_walk");
+		animation.Play("mech_walk");
 	}
 
 	public virtual void Update()
@@ -59,7 +57,7 @@ public class mech_control : MonoBehaviour
 		{
 			// Eases toward 1 by 3% of the gap each frame for mech_1, e.g. 0.94 + 0.06*0.03 =
 			// 0.9418.
-			percent += (1f - percent) * (increment_factor * (float)30);
+			percent += (1f - percent) * (increment_factor * 30f);
 			if (!(animspeed <= 0f))
 			{
 				animspeed -= 0.008f;
@@ -69,7 +67,7 @@ public class mech_control : MonoBehaviour
 			{
 				animspeed = 0f;
 			}
-			((Component)(object)this).animation["mech_walk"].speed = animspeed;
+			animation["mech_walk"].speed = animspeed;
 		}
 		else if (!stop_anim)
 		{
@@ -81,8 +79,8 @@ public class mech_control : MonoBehaviour
 
 	public virtual void StopMechAnim()
 	{
-		((Component)(object)this).animation["mech_idle"].speed = 0.02f;
-		((Component)(object)this).animation.CrossFade("mech_idle", (float)2);
+		animation["mech_idle"].speed = 0.02f;
+		animation.CrossFade("mech_idle", 2f);
 	}
 
 	public virtual void Main()

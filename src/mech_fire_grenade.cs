@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Lobs grenades at the barrier target with an arc force that grows with distance.
@@ -49,31 +48,31 @@ public class mech_fire_grenade : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)(object)this).audio.clip = gunshot;
+		audio.clip = gunshot;
 		ready_to_fire = false;
 		actualSpread = normalSpread;
 		actual_time_wait = time_wait;
 		// A target left empty in the inspector falls back to the barrier object found by path.
-		if ((UnityEngine.Object)(UnityEngine.Object)target == (UnityEngine.Object)null)
+		if (target == null)
 		{
-			target = (GameObject)GameObject.Find("Barrier_System/tank_target");
+			target = GameObject.Find("Barrier_System/tank_target");
 		}
 	}
 
 	public virtual void Update()
 	{
-		this.transform.LookAt(target.transform);
+		transform.LookAt(target.transform);
 		// This is squared distance, so the throw force grows with the square of the range.
-		distance = (this.transform.position - target.transform.position).sqrMagnitude;
+		distance = (transform.position - target.transform.position).sqrMagnitude;
 		if (ready_to_fire)
 		{
 			// Fire is blocked on whole seconds that are multiples of cadence: with cadence 4,
 			// seconds 0, 4, 8 and so on skip Shoot, including its countdown.
-			int num = (int)Time.time;
-			float num2 = num % cadence;
-			if (num2 != (float)0)
+			int modulo_chrono = (int)Time.time;
+			float modulo = modulo_chrono % cadence;
+			if (modulo != 0f)
 			{
-				Shoot((object)num);
+				Shoot(modulo_chrono);
 			}
 		}
 	}
@@ -86,15 +85,15 @@ public class mech_fire_grenade : MonoBehaviour
 	{
 		if (!(time_wait_count > 0f) && !Stuff.mission_complete)
 		{
-			((Component)(object)this).audio.Play();
-			Transform transform = (Transform)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)(object)bulletPrefab, this.transform.position, this.transform.rotation);
+			audio.Play();
+			Transform BulletInstance = (Transform)Instantiate(bulletPrefab, transform.position, transform.rotation);
 			// Turns off collisions between layers 12 and 14 for the whole physics scene, not just
 			// this projectile.
 			Physics.IgnoreLayerCollision(12, 14, true);
-			adjusted_vector = this.transform.forward + new Vector3((1f - 2f * UnityEngine.Random.value) * actualSpread, (1f - 2f * UnityEngine.Random.value) * actualSpread, (float)0);
-			((Component)(object)transform).rigidbody.AddForce((adjusted_vector * distance / (float)3) + new Vector3((float)0, (float)1000, (float)0));
-			((Component)(object)transform).rigidbody.AddTorque((float)(-500), (float)0, (float)0);
-			Transform transform2 = (Transform)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)(object)muzzleflash, this.transform.position, this.transform.rotation);
+			adjusted_vector = transform.forward + new Vector3((1f - 2f * UnityEngine.Random.value) * actualSpread, (1f - 2f * UnityEngine.Random.value) * actualSpread, 0f);
+			BulletInstance.rigidbody.AddForce((adjusted_vector * distance / 3f) + new Vector3(0f, 1000f, 0f));
+			BulletInstance.rigidbody.AddTorque(-500f, 0f, 0f);
+			Transform MuzzleInstance = (Transform)Instantiate(muzzleflash, transform.position, transform.rotation);
 			faireFeu = chrono;
 			// The next shot waits time_wait plus 0 to 2 seconds of random extra, 5 to 7 seconds by
 			// default.
@@ -102,7 +101,7 @@ public class mech_fire_grenade : MonoBehaviour
 		}
 		else
 		{
-			time_wait_count = Mathf.Max((float)0, time_wait_count - Time.deltaTime);
+			time_wait_count = Mathf.Max(0f, time_wait_count - Time.deltaTime);
 		}
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Fires straight bullets at the barrier target with a fixed speed and a small random spread.
@@ -50,28 +49,28 @@ public class mech_fire_gun : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)(object)this).audio.clip = gunshot;
+		audio.clip = gunshot;
 		ready_to_fire = false;
 		actualSpread = normalSpread;
 		actual_time_wait = time_wait;
-		if ((UnityEngine.Object)(UnityEngine.Object)target == (UnityEngine.Object)null)
+		if (target == null)
 		{
-			target = (GameObject)GameObject.Find("Barrier_System/tank_target");
+			target = GameObject.Find("Barrier_System/tank_target");
 		}
 	}
 
 	public virtual void Update()
 	{
-		this.transform.LookAt(target.transform);
+		transform.LookAt(target.transform);
 		if (ready_to_fire)
 		{
-			int num = (int)Time.time;
+			int modulo_chrono = (int)Time.time;
 			// Shots are skipped on whole seconds that are multiples of cadence, which also pauses
 			// the countdown.
-			float num2 = num % cadence;
-			if (num2 != (float)0)
+			float modulo = modulo_chrono % cadence;
+			if (modulo != 0f)
 			{
-				Shoot((object)num);
+				Shoot(modulo_chrono);
 			}
 		}
 	}
@@ -80,21 +79,21 @@ public class mech_fire_gun : MonoBehaviour
 	{
 		if (!(time_wait_count > 0f) && !Stuff.mission_complete)
 		{
-			((Component)(object)this).audio.Play();
-			Transform transform = (Transform)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)(object)bulletPrefab, this.transform.position, this.transform.rotation);
+			audio.Play();
+			Transform BulletInstance = (Transform)Instantiate(bulletPrefab, transform.position, transform.rotation);
 			// Changes global layer collision for layers 12 and 14 on every shot.
 			Physics.IgnoreLayerCollision(12, 14, true);
 			// Spread adds up to ±0.05 to x and y of the forward direction; z is left alone.
-			adjusted_vector = this.transform.forward + new Vector3((1f - 2f * UnityEngine.Random.value) * actualSpread, (1f - 2f * UnityEngine.Random.value) * actualSpread, (float)0);
-			((Component)(object)transform).rigidbody.AddForce(adjusted_vector * speed);
-			Transform transform2 = (Transform)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)(object)muzzleflash, this.transform.position, this.transform.rotation);
+			adjusted_vector = transform.forward + new Vector3((1f - 2f * UnityEngine.Random.value) * actualSpread, (1f - 2f * UnityEngine.Random.value) * actualSpread, 0f);
+			BulletInstance.rigidbody.AddForce(adjusted_vector * speed);
+			Transform MuzzleInstance = (Transform)Instantiate(muzzleflash, transform.position, transform.rotation);
 			faireFeu = chrono;
 			// The cooldown is time_wait plus 0 to 1 second, 5 to 6 seconds by default.
 			time_wait_count = actual_time_wait + UnityEngine.Random.value;
 		}
 		else
 		{
-			time_wait_count = Mathf.Max((float)0, time_wait_count - Time.deltaTime);
+			time_wait_count = Mathf.Max(0f, time_wait_count - Time.deltaTime);
 		}
 	}
 

@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Tracks path progress like mech_control but starts at 0.01 and eases all the way toward 1.
@@ -46,7 +44,7 @@ public class mech_lookat : MonoBehaviour
 		else if (!(percent >= 1f) && !(percent < 0.94f))
 		{
 			// The eased step shrinks with the gap, so percent approaches 1 and never reaches it.
-			percent += (1f - percent) * (increment_factor * (float)30);
+			percent += (1f - percent) * (increment_factor * 30f);
 		}
 	}
 

@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class menu_keys : MonoBehaviour
@@ -13,9 +11,9 @@ public class menu_keys : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		if ((UnityEngine.Object)(UnityEngine.Object)GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause") != (UnityEngine.Object)null)
+		if (GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause") != null)
 		{
-			pausebutton = ((GameObject)GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause")).GetComponent(typeof(button_pause)) as button_pause;
+			pausebutton = GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause").GetComponent(typeof(button_pause)) as button_pause;
 		}
 	}
 

@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class menu_keys_to_warmap : MonoBehaviour

@@ -1,7 +1,6 @@
 using System;
 using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class menu_playanim : MonoBehaviour
@@ -11,7 +10,7 @@ public class menu_playanim : MonoBehaviour
 	public virtual void Start()
 	{
 		// Needs an exSpriteAnimation on the same object, holding a "run_45R" clip.
-		ex_SpriteAnimation = ((GameObject)((Component)(object)this).gameObject).GetComponent(typeof(exSpriteAnimation)) as exSpriteAnimation;
+		ex_SpriteAnimation = gameObject.GetComponent(typeof(exSpriteAnimation)) as exSpriteAnimation;
 		ex_SpriteAnimation.Play("run_45R");
 	}
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class mission_loader_script : MonoBehaviour
@@ -17,7 +15,7 @@ public class mission_loader_script : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator LoadLevel()
 	{
-		yield return (object)new WaitForSeconds((float)5);
+		yield return new WaitForSeconds(5f);
 		Application.LoadLevel(Stuff.location);
 	}
 

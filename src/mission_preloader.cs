@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class mission_preloader : MonoBehaviour
@@ -10,9 +8,9 @@ public class mission_preloader : MonoBehaviour
 	{
 		// Collects garbage and removes any leftover _SuperSpawner before the next mission loads.
 		GC.Collect();
-		if ((UnityEngine.Object)(UnityEngine.Object)GameObject.Find("_SuperSpawner") != (UnityEngine.Object)null)
+		if (GameObject.Find("_SuperSpawner") != null)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("_SuperSpawner"));
+			Destroy(GameObject.Find("_SuperSpawner"));
 		}
 		if (Stuff.mg_bin_array[1] != 73896123)
 		{

@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class music_off : MonoBehaviour
@@ -14,7 +12,7 @@ public class music_off : MonoBehaviour
 		{
 			fading = true;
 			// Fades this object's audio volume to 0 over one second, only once per object.
-			iTween.AudioTo((GameObject)((Component)(object)this).gameObject, (float)0, (float)1, (float)1);
+			iTween.AudioTo(gameObject, 0f, 1f, 1f);
 		}
 	}
 

@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// A music player that persists across scenes and polls three times a second to pick a track by
@@ -30,13 +28,13 @@ public class music_player : MonoBehaviour
 
 	public music_player()
 	{
-		game_songs = (AudioClip[])new AudioClip[2];
+		game_songs = new AudioClip[2];
 	}
 
 	public virtual void Awake()
 	{
 		// Keeps the player alive across level loads, so one instance carries music between scenes.
-		UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)this);
+		DontDestroyOnLoad(this);
 		if (PlayerPrefs.HasKey("volume_music_INT"))
 		{
 			Stuff.volume_music_INT = PlayerPrefs.GetInt("volume_music_INT");
@@ -52,15 +50,15 @@ public class music_player : MonoBehaviour
 		// at once.
 		if (PlayerPrefs.HasKey("data_ES2"))
 		{
-			((Component)(object)this).audio.clip = warmap_song;
-			((Component)(object)this).audio.loop = true;
+			audio.clip = warmap_song;
+			audio.loop = true;
 		}
 		else
 		{
-			((Component)(object)this).audio.clip = battle_sounds;
-			((Component)(object)this).audio.loop = true;
-			((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-			((Component)(object)this).audio.Play();
+			audio.clip = battle_sounds;
+			audio.loop = true;
+			audio.volume = Stuff.volume_music * 1f;
+			audio.Play();
 		}
 	}
 
@@ -69,7 +67,7 @@ public class music_player : MonoBehaviour
 		loadedLevelName = Application.loadedLevelName;
 		if (Stuff.mission_complete || Stuff.mission_failed)
 		{
-			if ((UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)mission_complete_song && (UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)warmap_song)
+			if (audio.clip != mission_complete_song && audio.clip != warmap_song)
 			{
 				if (!end_mission)
 				{
@@ -81,39 +79,39 @@ public class music_player : MonoBehaviour
 		if (loadedLevelName == "war_map" && Stuff.exit_mission && !Stuff.ad_showing)
 		{
 			Stuff.exit_mission = false;
-			((Component)(object)this).audio.Stop();
-			((Component)(object)this).audio.loop = true;
-			((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-			((Component)(object)this).audio.clip = warmap_song;
-			((Component)(object)this).audio.Play();
+			audio.Stop();
+			audio.loop = true;
+			audio.volume = Stuff.volume_music * 1f;
+			audio.clip = warmap_song;
+			audio.Play();
 		}
 		// Also restarts the war map song and clears mission_complete once the finished clip stops.
-		if (loadedLevelName == "war_map" && !((Component)(object)this).audio.isPlaying && !Stuff.ad_showing)
+		if (loadedLevelName == "war_map" && !audio.isPlaying && !Stuff.ad_showing)
 		{
 			Stuff.mission_complete = false;
 			end_mission = false;
-			((Component)(object)this).audio.loop = true;
-			((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-			((Component)(object)this).audio.clip = warmap_song;
-			((Component)(object)this).audio.Play();
+			audio.loop = true;
+			audio.volume = Stuff.volume_music * 1f;
+			audio.clip = warmap_song;
+			audio.Play();
 		}
 		if (loadedLevelName == "mission_end")
 		{
-			if ((UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)warmap_song || !((Component)(object)this).audio.isPlaying)
+			if (audio.clip != warmap_song || !audio.isPlaying)
 			{
 				if (Stuff.mission_failed)
 				{
 					end_mission = false;
-					((Component)(object)this).audio.Stop();
-					((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-					((Component)(object)this).audio.clip = warmap_song;
-					((Component)(object)this).audio.Play();
+					audio.Stop();
+					audio.volume = Stuff.volume_music * 1f;
+					audio.clip = warmap_song;
+					audio.Play();
 				}
 			}
 		}
 		// The mission track starts only while the menu or result song is still set, so it swaps in
 		// once on entering a battle level.
-		if ((UnityEngine.Object)((Component)(object)this).audio.clip == (UnityEngine.Object)(object)warmap_song || (UnityEngine.Object)((Component)(object)this).audio.clip == (UnityEngine.Object)(object)mission_complete_song)
+		if (audio.clip == warmap_song || audio.clip == mission_complete_song)
 		{
 			if (!Stuff.mission_complete)
 			{
@@ -123,7 +121,7 @@ public class music_player : MonoBehaviour
 					{
 						if (loadedLevelName == "afghan_cam1_level" || loadedLevelName == "indenv_cam1_level" || loadedLevelName == "postapo_cam1_level" || loadedLevelName == "postapo_cam2_level" || loadedLevelName == "postapo_cam4_level" || loadedLevelName == "rockspack_cam1_level" || loadedLevelName == "scifi_cam1_level" || loadedLevelName == "scifi_cam2_level")
 						{
-							((Component)(object)this).audio.Stop();
+							audio.Stop();
 							// Picks a song different from the last one; with fewer than two songs
 							// it accepts any pick so the loop ends.
 							while (true)
@@ -135,42 +133,42 @@ public class music_player : MonoBehaviour
 								}
 							}
 							last_song_selected = select;
-							((Component)(object)this).audio.clip = game_songs[select];
-							((Component)(object)this).audio.volume = Stuff.volume_music * 0.5f;
-							((Component)(object)this).audio.Play();
+							audio.clip = game_songs[select];
+							audio.volume = Stuff.volume_music * 0.5f;
+							audio.Play();
 						}
 					}
 				}
 			}
 		}
 		// Replays the chosen battle song after it ends, as long as play is not paused or over.
-		if (!((Component)(object)this).audio.isPlaying && !Stuff.mission_complete && !Stuff.mission_failed && !Stuff.paused && (loadedLevelName == "afghan_cam1_level" || loadedLevelName == "indenv_cam1_level" || loadedLevelName == "postapo_cam1_level" || loadedLevelName == "postapo_cam2_level" || loadedLevelName == "postapo_cam4_level" || loadedLevelName == "rockspack_cam1_level" || loadedLevelName == "scifi_cam1_level" || loadedLevelName == "scifi_cam2_level"))
+		if (!audio.isPlaying && !Stuff.mission_complete && !Stuff.mission_failed && !Stuff.paused && (loadedLevelName == "afghan_cam1_level" || loadedLevelName == "indenv_cam1_level" || loadedLevelName == "postapo_cam1_level" || loadedLevelName == "postapo_cam2_level" || loadedLevelName == "postapo_cam4_level" || loadedLevelName == "rockspack_cam1_level" || loadedLevelName == "scifi_cam1_level" || loadedLevelName == "scifi_cam2_level"))
 		{
-			((Component)(object)this).audio.Stop();
-			((Component)(object)this).audio.clip = game_songs[select];
-			((Component)(object)this).audio.volume = Stuff.volume_music * 0.5f;
-			((Component)(object)this).audio.Play();
+			audio.Stop();
+			audio.clip = game_songs[select];
+			audio.volume = Stuff.volume_music * 0.5f;
+			audio.Play();
 		}
 		// The battle_sounds check leaves a new player's intro sound running on the title screen.
-		if (loadedLevelName == "title_screen" && !((Component)(object)this).audio.isPlaying && (UnityEngine.Object)((Component)(object)this).audio.clip != (UnityEngine.Object)(object)battle_sounds)
+		if (loadedLevelName == "title_screen" && !audio.isPlaying && audio.clip != battle_sounds)
 		{
-			((Component)(object)this).audio.loop = true;
-			((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-			((Component)(object)this).audio.clip = warmap_song;
-			((Component)(object)this).audio.Play();
+			audio.loop = true;
+			audio.volume = Stuff.volume_music * 1f;
+			audio.clip = warmap_song;
+			audio.Play();
 		}
 		if (loadedLevelName == "tutorial" && !Stuff.paused)
 		{
 			// The tutorial forces a fixed volume of 0.5, ignoring the player's setting.
-			if (((Component)(object)this).audio.volume != 0.5f)
+			if (audio.volume != 0.5f)
 			{
-				((Component)(object)this).audio.volume = 0.5f;
+				audio.volume = 0.5f;
 			}
-			if (!((Component)(object)this).audio.isPlaying)
+			if (!audio.isPlaying)
 			{
-				((Component)(object)this).audio.loop = true;
-				((Component)(object)this).audio.clip = warmap_song;
-				((Component)(object)this).audio.Play();
+				audio.loop = true;
+				audio.clip = warmap_song;
+				audio.Play();
 			}
 		}
 	}
@@ -181,19 +179,19 @@ public class music_player : MonoBehaviour
 	/// </summary>
 	public virtual void PlayMissionComplete()
 	{
-		((Component)(object)this).audio.Stop();
-		((Component)(object)this).audio.clip = mission_complete_song;
-		((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-		((Component)(object)this).audio.loop = false;
-		((Component)(object)this).audio.Play();
+		audio.Stop();
+		audio.clip = mission_complete_song;
+		audio.volume = Stuff.volume_music * 1f;
+		audio.loop = false;
+		audio.Play();
 	}
 
 	public virtual void PlayMissionFailed()
 	{
-		((Component)(object)this).audio.Stop();
-		((Component)(object)this).audio.volume = Stuff.volume_music * 1f;
-		((Component)(object)this).audio.clip = warmap_song;
-		((Component)(object)this).audio.Play();
+		audio.Stop();
+		audio.volume = Stuff.volume_music * 1f;
+		audio.clip = warmap_song;
+		audio.Play();
 	}
 
 	public virtual void Main()

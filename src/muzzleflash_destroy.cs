@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class muzzleflash_destroy : MonoBehaviour
@@ -12,12 +10,12 @@ public class muzzleflash_destroy : MonoBehaviour
 		// A paused game destroys the flash at once instead of waiting a second.
 		if (!Stuff.paused)
 		{
-			yield return (object)new WaitForSeconds((float)1);
-			UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+			yield return new WaitForSeconds(1f);
+			Destroy(gameObject);
 		}
 		else
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+			Destroy(gameObject);
 		}
 	}
 

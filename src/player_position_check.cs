@@ -1,7 +1,5 @@
 using System;
-using ex2D;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Pins the Player object to position_check every frame it drifts; Start throws if no "Player"
@@ -16,7 +14,7 @@ public class player_position_check : MonoBehaviour
 
 	public virtual void Start()
 	{
-		player = ((GameObject)GameObject.Find("Player")).transform;
+		player = GameObject.Find("Player").transform;
 	}
 
 	public virtual void Update()
