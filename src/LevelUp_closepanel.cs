@@ -19,24 +19,24 @@ public class LevelUp_closepanel : MonoBehaviour
 		Stuff.is_LevelUp = false;
 		// The zero check makes each unlock happen only once; writing the nonzero marker blocks a
 		// repeat star animation on later closes.
-		if (Stuff.player_level == 4 && Stuff.equip[0x38] == 0)
+		if (Stuff.player_level == 4 && Stuff.equip[56] == 0)
 		{
-			Stuff.equip[0x38] = 0x37;
+			Stuff.equip[56] = 55;
 			StartCoroutine(PlayMapStarAnim(location_4));
 		}
-		if (Stuff.player_level == 8 && Stuff.equip[0x39] == 0)
+		if (Stuff.player_level == 8 && Stuff.equip[57] == 0)
 		{
-			Stuff.equip[0x39] = 0x37;
+			Stuff.equip[57] = 55;
 			StartCoroutine(PlayMapStarAnim(location_5));
 		}
-		if (Stuff.player_level == 12 && Stuff.equip[0x3a] == 0)
+		if (Stuff.player_level == 12 && Stuff.equip[58] == 0)
 		{
-			Stuff.equip[0x3a] = 0x37;
+			Stuff.equip[58] = 55;
 			StartCoroutine(PlayMapStarAnim(location_6));
 		}
-		if (Stuff.player_level == 15 && Stuff.equip[0x3b] == 0)
+		if (Stuff.player_level == 15 && Stuff.equip[59] == 0)
 		{
-			Stuff.equip[0x3b] = 0x37;
+			Stuff.equip[59] = 55;
 			StartCoroutine(PlayMapStarAnim(location_7));
 		}
 	}

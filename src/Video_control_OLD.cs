@@ -34,7 +34,7 @@ public class Video_control_OLD : MonoBehaviour
 
 	public virtual void CheckForVideo()
 	{
-		network_on = string.Empty + Application.internetReachability;
+		network_on = "" + Application.internetReachability;
 		// The enum's string form is compared, so this depends on the `NotReachable` name.
 		if (network_on == "NotReachable")
 		{
@@ -100,62 +100,61 @@ public class Video_control_OLD : MonoBehaviour
 			equip_sprite_obj.SetActive(true);
 			currency_sprite_obj.SetActive(false);
 			amount_label.text = string.Empty;
-			int a = equip_select;
-			if (a == 0)
+			if (equip_select == 0)
 			{
 				Stuff.equip[3] += 1;
 				// Each companion slot holds the count times a fixed factor. Three copies of item 3
 				// store 69.
-				Stuff.equip[0x17] = Stuff.equip[3] * 23;
+				Stuff.equip[23] = Stuff.equip[3] * 23;
 				equip_sprite.spriteName = "equ1";
 				equip_sprite_obj.transform.localScale = new Vector2(330f, 194f) * 0.8f;
 			}
-			else if (a == 1)
+			else if (equip_select == 1)
 			{
 				Stuff.equip[4] += 1;
-				Stuff.equip[0x18] = Stuff.equip[4] * 24;
+				Stuff.equip[24] = Stuff.equip[4] * 24;
 				equip_sprite.spriteName = "equ2";
 				equip_sprite_obj.transform.localScale = new Vector2(103f, 256f) * 0.8f;
 			}
-			else if (a == 2)
+			else if (equip_select == 2)
 			{
 				Stuff.equip[5] += 1;
-				Stuff.equip[0x19] = Stuff.equip[5] * 25;
+				Stuff.equip[25] = Stuff.equip[5] * 25;
 				equip_sprite.spriteName = "equ3";
 				equip_sprite_obj.transform.localScale = new Vector2(172f, 275f) * 0.8f;
 			}
-			else if (a == 3)
+			else if (equip_select == 3)
 			{
 				Stuff.equip[7] += 1;
-				Stuff.equip[0x1b] = Stuff.equip[7] * 27;
+				Stuff.equip[27] = Stuff.equip[7] * 27;
 				equip_sprite.spriteName = "equ5";
 				equip_sprite_obj.transform.localScale = new Vector2(284f, 165f) * 0.8f;
 			}
-			else if (a == 4)
+			else if (equip_select == 4)
 			{
 				Stuff.equip[9] += 1;
-				Stuff.equip[0x1d] = Stuff.equip[9] * 29;
+				Stuff.equip[29] = Stuff.equip[9] * 29;
 				equip_sprite.spriteName = "equ7";
 				equip_sprite_obj.transform.localScale = new Vector2(216f, 318f) * 0.8f;
 			}
-			else if (a == 5)
+			else if (equip_select == 5)
 			{
 				Stuff.equip[6] += 1;
-				Stuff.equip[0x1a] = Stuff.equip[6] * 26;
+				Stuff.equip[26] = Stuff.equip[6] * 26;
 				equip_sprite.spriteName = "equ4";
 				equip_sprite_obj.transform.localScale = new Vector2(356f, 158f) * 0.8f;
 			}
-			else if (a == 6)
+			else if (equip_select == 6)
 			{
 				Stuff.equip[10] += 1;
 				Stuff.equip[30] = Stuff.equip[10] * 30;
 				equip_sprite.spriteName = "equ8";
 				equip_sprite_obj.transform.localScale = new Vector2(216f, 318f) * 0.8f;
 			}
-			else if (a == 7)
+			else if (equip_select == 7)
 			{
 				Stuff.equip[8] += 1;
-				Stuff.equip[0x1c] = Stuff.equip[8] * 28;
+				Stuff.equip[28] = Stuff.equip[8] * 28;
 				equip_sprite.spriteName = "equ6";
 				equip_sprite_obj.transform.localScale = new Vector2(387f, 138f) * 0.8f;
 			}
@@ -169,13 +168,13 @@ public class Video_control_OLD : MonoBehaviour
 			// amount_reward is set to 1 just above, so this clamp changes nothing.
 			if (amount_reward > 1)
 				amount_reward = 1;
-			amount_label.text = string.Empty + amount_reward;
+			amount_label.text = "" + amount_reward;
 			// Slots 7 and 10 are each rebuilt from the other's old value. Slot 7 is saved in
 			// `memory` first because it is overwritten before slot 10 is computed.
 			memory = Stuff.mg_bin_array[7];
-			Stuff.mg_player_array[0x0b] = (Stuff.mg_bin_array[10] - 0x0acb) / 13 + amount_reward;
-			Stuff.mg_bin_array[7] = ((Stuff.mg_bin_array[10] - 0x0acb) / 13 + amount_reward + 0x05b1) * 6;
-			Stuff.mg_bin_array[10] = (memory / 6 - 0x05b1 + amount_reward) * 13 + 0x0acb;
+			Stuff.mg_player_array[11] = (Stuff.mg_bin_array[10] - 2763) / 13 + amount_reward;
+			Stuff.mg_bin_array[7] = ((Stuff.mg_bin_array[10] - 2763) / 13 + amount_reward + 1457) * 6;
+			Stuff.mg_bin_array[10] = (memory / 6 - 1457 + amount_reward) * 13 + 2763;
 		}
 		else
 		{
@@ -190,7 +189,7 @@ public class Video_control_OLD : MonoBehaviour
 				amount_reward = 2000;
 			if (amount_reward < 75)
 				amount_reward = 75;
-			amount_label.text = string.Empty + amount_reward;
+			amount_label.text = "" + amount_reward;
 			// Same paired update as gold: slot 4 must be read before it is overwritten.
 			memory_money = Stuff.mg_bin_array[4];
 			Stuff.mg_player_array[10] = (Stuff.mg_bin_array[5] - 15987) / 7 + amount_reward;

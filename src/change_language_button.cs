@@ -28,7 +28,7 @@ public class change_language_button : MonoBehaviour
 			language[language_amount] = lang[i];
 			language_amount++;
 		}
-		Stuff.current_language = string.Empty + Language.CurrentLanguage();
+		Stuff.current_language = "" + Language.CurrentLanguage();
 		if (Stuff.current_language == "EN") button_english_sub.SetActive(false);
 		else button_english_sub.SetActive(true);
 	}
@@ -41,7 +41,7 @@ public class change_language_button : MonoBehaviour
 		if (language_select >= language_amount)
 			language_select = 0;
 		Language.SwitchLanguage(language[language_select]);
-		Stuff.current_language = string.Empty + Language.CurrentLanguage();
+		Stuff.current_language = "" + Language.CurrentLanguage();
 		debug_current_language = Stuff.current_language;
 		language_text.text = Language.Get("LANGUAGE_NAME");
 		// Incremented after the switch, so the next click picks the next language.

@@ -10,7 +10,7 @@ public class facebook_button_open : MonoBehaviour
 	public Transform facebook_panel;
 	public UILabel earn_amnt;
 
-	public virtual void Start() => earn_amnt.text = string.Empty + TagMan.FB_Like_reward;
+	public virtual void Start() => earn_amnt.text = "" + TagMan.FB_Like_reward;
 
 	public virtual void OnClick()
 	{
