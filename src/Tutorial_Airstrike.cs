@@ -131,12 +131,10 @@ using System.Collections;
 			// Damage is sent once, after the first pass completes; onscreen_dead stops it from
 			// repeating every frame.
 			if(missle_run_count >= 1 && onscreen_dead == false) { //KILL THEM AFTER THE FIRST ONE DROPS
-				GameObject[] kill__2;
-				kill__2 = null;
-				kill__2 = GameObject.FindGameObjectsWithTag("Enemy");
+				GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
 				
-				for(int kill_zomb = 0; kill_zomb<kill__2.Length; kill_zomb++) {
-					kill__2[kill_zomb].SendMessageUpwards("ApplyDamage",sendArray, SendMessageOptions.DontRequireReceiver);
+				for(int i = 0; i<enemies.Length; i++) {
+					enemies[i].SendMessageUpwards("ApplyDamage",sendArray, SendMessageOptions.DontRequireReceiver);
 					
 				}
 				
@@ -151,12 +149,12 @@ using System.Collections;
 		yield return new WaitForSeconds(1.2f);
 		
 		// Seven bombs, one per intro_bombs entry, each 0.3 to 0.9 seconds apart.
-		for(int abc = 0; abc < 7; abc++) {
+		for(int bomb = 0; bomb < 7; bomb++) {
 			yield return new WaitForSeconds(Random.Range(0f,0.6f) + 0.3f);
-			Instantiate(bomb_prefab_sound, intro_bombs[abc].transform.position, Quaternion.identity);
+			Instantiate(bomb_prefab_sound, intro_bombs[bomb].transform.position, Quaternion.identity);
 			
 			// The shake is rewound before the last bomb so it plays in full.
-			if(abc==6) { //RESET CAM SHAKE
+			if(bomb==6) { //RESET CAM SHAKE
 				cam_anim.animation.Rewind("camshake_bombs");
 			}
 			
