@@ -110,7 +110,7 @@ public class DailyBonus_control : MonoBehaviour
         for(int i=Stuff.equip[12]+1;i<30;i++)
         day_BG[i].color = new Color32(70,70,70,255);
 
-        //ponudb> set scrollpanel for days
+        // set scrollpanel for days
         if(Stuff.equip[12]<5)
         {
             drag_panel.transform.localPosition = new Vector3(-310,drag_panel.transform.localPosition.y,drag_panel.transform.localPosition.z);

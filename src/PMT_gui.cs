@@ -19,8 +19,8 @@ public partial class PMT {
 		spdMulti = Row(x, rect.y + 90, "Speed", spdMulti);
 	}
 	
-	static int Row (float x, float y, string name, int value) {
-		GUI.Label(new Rect(x + 10, y, widthSize - 90, 25), name + " x" + value);
+	static int Row (float x, float y, string label, int value) {
+		GUI.Label(new Rect(x + 10, y, widthSize - 90, 25), label + " x" + value);
 		if(GUI.Button(new Rect(x + widthSize - 75, y, 30, 25), "-") && value > 1)
 			value--;
 		if(GUI.Button(new Rect(x + widthSize - 40, y, 30, 25), "+"))

@@ -9,7 +9,7 @@ public class TagMan {
 	public static int current_version = 1;
 	public static int this_version = 1;
 
-	// Enemy hitpoint multipliers (the enemies clamp them to 0.5 - 3).
+	// Enemy hitpoint multipliers; tanks and snipers clamp theirs to 0.5 - 3.
 	public static float infantry_health_factor = 1f;
 	public static float sniper_health_factor = 1f;
 	public static float tank_health_factor = 1f;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 /// <summary>
 /// The other generator's fields and rule calls (the rules are in mission_rules, shared with

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 /// <summary>
 /// Runs the tutorial on the object named "Tutorial": the buttons set the push flags, and Update moves

@@ -58,14 +58,14 @@ public partial class _Mission_Generator : MonoBehaviour{
 		while(descript_count < total_location_amount){	
 			
 			// Any other clear type leaves temp_clear_type holding the previous location's value.
-			var result_1 = clear_type_mission[descript_count];
-			if(result_1 == "SNIPER"){
+			var clear_type = clear_type_mission[descript_count];
+			if(clear_type == "SNIPER"){
 				temp_clear_type = Language.Get("MISSION_DESCRIP_TARGET_SNIPER");
 			}
-			else if (result_1 == "VEHICLE") {
+			else if (clear_type == "VEHICLE") {
 				temp_clear_type = Language.Get("MISSION_DESCRIP_TARGET_TANK");
 			} 
-			else if (result_1 == "AIRCRAFT") {
+			else if (clear_type == "AIRCRAFT") {
 				temp_clear_type = Language.Get("MISSION_DESCRIP_TARGET_AIRCRAFT");
 			}
 			
@@ -96,17 +96,17 @@ public partial class _Mission_Generator : MonoBehaviour{
 			
 			// A type outside these four leaves decription_mission_b at whatever it held before for
 			// this index.
-			var result_2 = type_mission[descript_count];
-			if(result_2 == "WAVE"){
+			var type = type_mission[descript_count];
+			if(type == "WAVE"){
 				decription_mission_b[descript_count] = descript_type_wave[Random.Range(0, 3)];
 			}
-			else if (result_2 == "TIME"){
+			else if (type == "TIME"){
 				decription_mission_b[descript_count] = descript_type_time[Random.Range(0, 3)];
 			} 
-			else if (result_2 == "CLEAR"){
+			else if (type == "CLEAR"){
 				decription_mission_b[descript_count] = descript_type_clear[Random.Range(0, 3)];
 			} 
-			else if (result_2 == "DEFEND"){
+			else if (type == "DEFEND"){
 				decription_mission_b[descript_count] = descript_type_defend[Random.Range(0, 3)];
 			} 
 			
@@ -117,20 +117,19 @@ public partial class _Mission_Generator : MonoBehaviour{
 			descript_difficulty[3] =	Language.Get("MISSION_DESCRIP_DIFFICULTY_3");
 			descript_difficulty[4] =	Language.Get("MISSION_DESCRIP_DIFFICULTY_4");
 			
-			var result_3 = type_mission[descript_count];
 			// Boss entries skip the difficulty lookup entirely and use the warning subtitle
 			// instead.
-			if(result_3 == "BOSS"){
+			if(type_mission[descript_count] == "BOSS"){
 				decription_mission_all[descript_count] = Language.Get("SUBTITLE_ALERT_WARNING") + "  " + Language.Get("SUBTITLE_APPROACH_BOSS");
 			}
 			else{
-				var result_4 = Stuff.random_difficulties_SAVED[descript_count];
-				if(result_4 == 0){
+				var difficulty = Stuff.random_difficulties_SAVED[descript_count];
+				if(difficulty == 0){
 					// Easy missions use difficulty string 0 or 1, since the upper bound 2 is
 					// excluded.
 					decription_mission_all[descript_count] = decription_mission_b[descript_count] + "  " + descript_difficulty[Random.Range(0, 2)];
 				}
-				else if (result_4 == 1){
+				else if (difficulty == 1){
 					
 					// med difficulty is random description of difficulty or difficulty
 	  				med_description_select = Random.Range(0, 2);
@@ -144,7 +143,7 @@ public partial class _Mission_Generator : MonoBehaviour{
 						decription_mission_all[descript_count] = decription_mission_b[descript_count] + "  " + descript_difficulty[2];
 					}
 				}
-				else if (result_4 == 2){
+				else if (difficulty == 2){
 					// Hard missions use difficulty string 3 or 4, with location, type and
 					// difficulty all combined.
 					decription_mission_all[descript_count] = decription_mission_a[descript_count] + "  " + decription_mission_b[descript_count] + "  " + descript_difficulty[Random.Range(3, 5)];

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 /// <summary>
 /// The war map's generator: its fields and the rule calls (the rules are in mission_rules, shared

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using UnityScript.Lang;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable()]

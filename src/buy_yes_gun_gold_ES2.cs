@@ -1,6 +1,5 @@
 using System;
 using UnityScript.Lang;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable()]

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable()]
@@ -21,8 +20,7 @@ public class checkbox_subtitle : MonoBehaviour
     /// </summary>
     public virtual void OnClick()
     {
-        bool a = true;
-        if (Stuff.subtitles_on == a)
+        if (Stuff.subtitles_on)
         {
             Stuff.subtitles_on = false;
             Stuff.subtitle_INT = 0;

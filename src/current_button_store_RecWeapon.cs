@@ -34,8 +34,8 @@ public class current_button_store_RecWeapon : MonoBehaviour
 	/// </summary>
 	public virtual void  OnClick (){
 		Stuff.switched_button = true;
-		 // Existing code clears back_button_set so the new back target is applied on the next
-		 // check rather than an older one.
+		 // Clearing back_button_set makes the new back target apply on the next check rather than
+		 // an older one.
 		 Stuff.store_back_button = "Panel_mission_guns"; // When the WMRT closes, go back to Bullet Fire in the Missions Section
 		 Stuff.back_button_set = false;
 		FindRecWeapon ();

@@ -18,14 +18,14 @@ public class load_warmap_screen : MonoBehaviour
 		if (panel_update != null)
 		{
 			// While an update panel sits at local x 10 or less, the game does not load from here.
-			if (!(panel_update.transform.localPosition.x <= 10f))
+			if (panel_update.transform.localPosition.x > 10f)
 			{
-				StartCoroutine_Auto(LoadGame());
+				StartCoroutine(LoadGame());
 			}
 		}
 		else
 		{
-			StartCoroutine_Auto(LoadGame());
+			StartCoroutine(LoadGame());
 		}
 	}
 

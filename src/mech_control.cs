@@ -33,12 +33,11 @@ public class mech_control : MonoBehaviour
 	{
 		// Only the two named paths set a step size; any other name leaves increment_factor at 0,
 		// and the mech does not advance.
-		string text = path_name;
-		if (text == "ruined_city_path_mech_1")
+		if (path_name == "ruined_city_path_mech_1")
 		{
 			increment_factor = 0.001f;
 		}
-		else if (text == "ruined_city_path_mech_2")
+		else if (path_name == "ruined_city_path_mech_2")
 		{
 			increment_factor = 0.0008f;
 		}
@@ -49,21 +48,21 @@ public class mech_control : MonoBehaviour
 	public virtual void Update()
 	{
 		// Below 0.94, percent grows linearly: at 0.001 per frame that takes about 940 frames.
-		if (!(percent >= 0.94f))
+		if (percent < 0.94f)
 		{
 			percent += increment_factor;
 		}
-		else if (!(percent >= 0.97f) && !(percent < 0.94f))
+		else if (percent < 0.97f && percent >= 0.94f)
 		{
 			// Eases toward 1 by 3% of the gap each frame for mech_1, e.g. 0.94 + 0.06*0.03 =
 			// 0.9418.
 			percent += (1f - percent) * (increment_factor * 30f);
-			if (!(animspeed <= 0f))
+			if (animspeed > 0f)
 			{
 				animspeed -= 0.008f;
 			}
 			// Clamps the speed at zero, since 0.008 steps can overshoot below it.
-			if (!(animspeed >= 0f))
+			if (animspeed < 0f)
 			{
 				animspeed = 0f;
 			}

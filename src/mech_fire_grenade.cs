@@ -83,7 +83,7 @@ public class mech_fire_grenade : MonoBehaviour
 	/// </summary>
 	public virtual void Shoot(object chrono)
 	{
-		if (!(time_wait_count > 0f) && !Stuff.mission_complete)
+		if (time_wait_count <= 0f && !Stuff.mission_complete)
 		{
 			audio.Play();
 			Transform BulletInstance = (Transform)Instantiate(bulletPrefab, transform.position, transform.rotation);

@@ -77,7 +77,7 @@ public class mech_fire_gun : MonoBehaviour
 
 	public virtual void Shoot(object chrono)
 	{
-		if (!(time_wait_count > 0f) && !Stuff.mission_complete)
+		if (time_wait_count <= 0f && !Stuff.mission_complete)
 		{
 			audio.Play();
 			Transform BulletInstance = (Transform)Instantiate(bulletPrefab, transform.position, transform.rotation);

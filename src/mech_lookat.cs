@@ -24,12 +24,11 @@ public class mech_lookat : MonoBehaviour
 
 	public virtual void Start()
 	{
-		string text = path_name;
-		if (text == "ruined_city_path_mech_1")
+		if (path_name == "ruined_city_path_mech_1")
 		{
 			increment_factor = 0.001f;
 		}
-		else if (text == "ruined_city_path_mech_2")
+		else if (path_name == "ruined_city_path_mech_2")
 		{
 			increment_factor = 0.0008f;
 		}
@@ -37,11 +36,11 @@ public class mech_lookat : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(percent >= 0.94f))
+		if (percent < 0.94f)
 		{
 			percent += increment_factor;
 		}
-		else if (!(percent >= 1f) && !(percent < 0.94f))
+		else if (percent < 1f && percent >= 0.94f)
 		{
 			// The eased step shrinks with the gap, so percent approaches 1 and never reaches it.
 			percent += (1f - percent) * (increment_factor * 30f);

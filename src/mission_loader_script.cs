@@ -7,7 +7,7 @@ public class mission_loader_script : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		StartCoroutine_Auto(LoadLevel());
+		StartCoroutine(LoadLevel());
 	}
 
 	/// <summary>

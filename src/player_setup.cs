@@ -667,10 +667,10 @@ public class player_setup : MonoBehaviour {
 	// The ammo index comes from the gun object's name after its three-character prefix. The total
 	// saved is clips plus the rounds in the magazine.
 	int tempweaponnumber = UnityBuiltins.parseInt(playerweapons.weapons[0].name.Substring(3));	
-	Stuff.weapon_ammo[tempweaponnumber] = (int)(gun_script1.clips + gun_script1.ammoLeft);
+	Stuff.weapon_ammo[tempweaponnumber] = gun_script1.clips + gun_script1.ammoLeft;
 
 	tempweaponnumber = UnityBuiltins.parseInt(playerweapons.weapons[1].name.Substring(3));	
-	Stuff.weapon_ammo[tempweaponnumber] = (int)(gun_script2.clips + gun_script2.ammoLeft);
+	Stuff.weapon_ammo[tempweaponnumber] = gun_script2.clips + gun_script2.ammoLeft;
 	}
 	
 	// Tech slots are cleared at level end, so perks last one level only.
