@@ -134,8 +134,8 @@ public partial class The_Mission_Generator : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Keeps at most one easy and one hard mission shown; the flags stay set between calls, so a
-	/// later call may skip the swap.
+	/// With no easy mission shown, shows the first hidden easy one and hides the first shown hard
+	/// one; the flags stay set between calls, so a later call may skip the swap.
 	/// </summary>
 	public void DisplayMissions() {
 		

@@ -49,8 +49,8 @@ public class Tutorial_InfantrySpawner : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Spawns at most one infantry per frame; every other frame runs exactly one branch of the else
-	/// chain.
+	/// Spawns at most one infantry per frame; a frame without a spawn runs exactly one branch of the
+	/// else chain.
 	/// </summary>
 	public void Update () {
 		
@@ -71,8 +71,7 @@ public class Tutorial_InfantrySpawner : MonoBehaviour {
 				}
 			}
 			
-			// Resets the delay before spawning, so the next spawn waits a full time_wait even if
-			// this frame's spawn work is slow.
+			// Resets the delay before spawning.
 			time_wait_count = time_wait;
 			enemy_select = UnityEngine.Random.Range(0, enemy.Length);//randomly select new enemy
 			enemy_spawned = (GameObject)Instantiate(enemy[enemy_select], spawn_point.position, Quaternion.identity);//spawn the enemy
@@ -86,7 +85,7 @@ public class Tutorial_InfantrySpawner : MonoBehaviour {
 			Stuff.total_enemy_spawns++;//increment number of spawned enemies
 			
 		}else{//otherwise
-			// Once the total is reached, empty is set once and the timer is no longer touched.
+			// Once the total is reached, empty is set once; later frames fall to the timer branches.
 			if (Stuff.total_enemy_spawns >= Stuff.total_enemies && !empty){
 				empty = true;//turn off when all spawned, shuts down script
 			}else if( enemy_amount == Stuff.infantry_onscreen){
